@@ -18,7 +18,7 @@ namespace SolvoRix
         /// MultipleActiveResultSets allows more than one open result set on one connection. Every
         /// call here opens its own connection, so each method needs only one at a time.
         /// </summary>
-        string CSlocalpm = "Data Source=(LocalDB)\\MSSQLLocalDB;AttachDbFilename=|DataDirectory|\\SydeVio\\SydeVio.mdf; Integrated Security=True;MultipleActiveResultSets=True;User ID=<db-user>;password=<db-password>";
+        string CSlocalpm = global::SolvoRix.Properties.Settings.Default.CSlocalpm;
 
 
         public DataAccess()

@@ -17,7 +17,7 @@ namespace SolvoRix
         public string ErrorMessage
         { get { return _ErrorMessage; } set { _ErrorMessage = value; } }
 
-        readonly string _FlashAirURL = "http://flashair";
+        readonly string _FlashAirURL = global::SolvoRix.Properties.Settings.Default.FlashAirURL;
 
         public bool VerifyFlashAirConnection()
         {

@@ -9,7 +9,6 @@ using wmgCMS;
 using SolvoRix.Properties;
 using System.Deployment.Application;
 using System.Drawing.Imaging;
-using EDSDKLib;
 
 namespace SolvoRix
 {

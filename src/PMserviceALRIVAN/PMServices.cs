@@ -88,7 +88,7 @@ namespace SolvoRix.PMserviceALRIVAN {
         private bool useDefaultCredentialsSetExplicitly;
         
         public PMServices() {
-            this.Url = "https://webapi.example/PMServicesv5/PMServices.asmx";
+            this.Url = global::SolvoRix.Properties.Settings.Default.SolvoRix_PMserviceALRIVAN_PMServices;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

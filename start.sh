@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Starts what the program needs on this machine, then the program.
+#   ./start.sh             build, start the services and run the program
+#   ./start.sh --services  build and start the services only (used by .ci/run)
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+export DISPLAY="${DISPLAY:-:99}"
+
+# an X display for Windows Forms
+if ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1 && ! pgrep -x Xvfb >/dev/null; then
+  Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
+  sleep 1
+fi
+
+dotnet build SolvoRix.sln -v q -nologo
+
+[ "${1:-}" = "--services" ] && exit 0
+cd src/bin/Debug/net48 && exec mono SolvoRix.exe
