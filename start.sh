@@ -15,5 +15,12 @@ fi
 
 dotnet build SolvoRix.sln -v q -nologo
 
+# the local database: PostgreSQL, created fresh from db/, behind the SQL Server stand-in
+bash db/create.sh
+pkill -f 'SqlServer.dll' 2>/dev/null || true
+nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
+  "Host=127.0.0.1;Port=5432;Username=solvorix;Password=solvorix;Database=solvorix" >/tmp/solvorix-sqlserver.log 2>&1 &
+until (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null; do sleep 0.5; done
+
 [ "${1:-}" = "--services" ] && exit 0
 cd src/bin/Debug/net48 && exec mono SolvoRix.exe

@@ -48,7 +48,6 @@ namespace SolvoRix
             // btn_Login
             // 
             this.btn_Login.CausesValidation = false;
-            this.btn_Login.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btn_Login.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btn_Login.Location = new System.Drawing.Point(205, 312);
             this.btn_Login.Name = "btn_Login";

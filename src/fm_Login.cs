@@ -188,9 +188,8 @@ namespace SolvoRix
         }
 
         /// <summary>
-        /// Closing is cancelled while validerror is set. The Next button carries DialogResult OK,
-        /// so every click tries to close the dialog, and only a passing Validateform lets it
-        /// through.
+        /// Closing is cancelled while validerror is set. Only a passing Validateform sets
+        /// DialogResult OK and closes the dialog.
         /// </summary>
         private void fm_Login_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -368,8 +367,7 @@ namespace SolvoRix
                                 // validation worked out
                                 actionphotos = cbActionPhotos.Checked;
                                 synconlogin = cbSyncOnLogin.Checked;
-                                // DialogResult is not set on this path. It relies on the Next
-                                // button's DialogResult of OK.
+                                DialogResult = DialogResult.OK;
                                 this.Close();
                                 this.Dispose();
                             }

@@ -1,6 +1,11 @@
 using System;
+using System.Configuration;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
+
+// the tests share one database and one display
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace SolvoRix.Tests
 {
@@ -9,24 +14,52 @@ namespace SolvoRix.Tests
     /// </summary>
     static class FormRunner
     {
+        static FormRunner()
+        {
+            // The test host has its own config file: give the program the settings of the
+            // App.config that it ships with, which point at this machine's stand-ins.
+            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(fm_Main).Assembly.Location);
+            ClientSettingsSection section = (ClientSettingsSection)config.GetSectionGroup("applicationSettings").Sections["SolvoRix.Properties.Settings"];
+            foreach (SettingElement setting in section.Settings)
+            {
+                Properties.Settings.Default[setting.Name] = setting.Value.ValueXml.InnerText;
+            }
+        }
+
+        /// <summary>Call first in every test class, so the settings are the program's.</summary>
+        public static void UseProgramSettings() { }
+
         /// <summary>
-        /// Shows the form with ShowDialog and runs act on the UI thread once the dialog is up;
-        /// act must close the dialog (directly or through the form's own buttons).
+        /// Shows the form with ShowDialog and runs each step on the UI thread, one message loop
+        /// turn apart; a step that opens a modal box lets the next step act on it. After the
+        /// last step the form is closed if it is still open.
         /// </summary>
-        public static DialogResult ShowDialog(Form form, Action act)
+        public static DialogResult ShowDialog(Form form, params Action[] steps)
         {
             Exception failure = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            Action<int> schedule = null;
+            schedule = i =>
             {
-                timer.Stop();
-                try { act(); }
-                catch (Exception ex) { failure = ex; }
-                finally { foreach (Form f in Application.OpenForms) { if (f == form) { f.Close(); break; } } }
+                Timer timer = new Timer { Interval = 150 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    if (i < steps.Length && failure == null)
+                    {
+                        schedule(i + 1);
+                        try { steps[i](); }
+                        catch (Exception ex) { failure = ex; }
+                    }
+                    else if (!form.IsDisposed && form.Visible)
+                    {
+                        form.Close();
+                    }
+                };
+                timer.Start();
             };
-            timer.Start();
+            schedule(0);
             DialogResult result = form.ShowDialog();
-            timer.Dispose();
             if (failure != null) throw failure;
             return result;
         }
