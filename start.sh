@@ -20,7 +20,14 @@ bash db/create.sh
 pkill -f 'SqlServer.dll' 2>/dev/null || true
 nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
   "Host=127.0.0.1;Port=5432;Username=solvorix;Password=solvorix;Database=solvorix" >/tmp/solvorix-sqlserver.log 2>&1 &
-until (exec 3<>/dev/tcp/127.0.0.1/14330) 2>/dev/null; do sleep 0.5; done
+
+# the company's web services (PMServices, PMUpdateService), seeded from stubs/WebServices/data.json
+pkill -f 'WebServices.dll' 2>/dev/null || true
+nohup dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/ >/tmp/solvorix-webservices.log 2>&1 &
+
+for port in 14330 8085; do
+  until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.5; done
+done
 
 [ "${1:-}" = "--services" ] && exit 0
 cd src/bin/Debug/net48 && exec mono SolvoRix.exe

@@ -505,7 +505,7 @@ namespace SolvoRix
                 // Under a debugger the version is reported as 0.0.0.0. In all other cases the
                 // ClickOnce deployment version is used.
                 if (!System.Diagnostics.Debugger.IsAttached)
-                    return System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion;
+                    return GetDeploymentVersion();
                 else
                     return new System.Version("0.0.0.0");
             }
@@ -514,6 +514,15 @@ namespace SolvoRix
                 System.Version version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
                 return version;
             }
+        }
+
+        /// <summary>
+        /// The ClickOnce version, in a method of its own so that a runtime without ClickOnce (Mono)
+        /// fails inside GetRunningVersion's try rather than when GetRunningVersion is compiled.
+        /// </summary>
+        private static System.Version GetDeploymentVersion()
+        {
+            return System.Deployment.Application.ApplicationDeployment.CurrentDeployment.CurrentVersion;
         }
 
         /// <summary>
