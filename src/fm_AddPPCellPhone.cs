@@ -184,9 +184,9 @@ namespace SolvoRix
             // makes that happen.
             if (focusedTextbox != null)
             {
-                if (btn.Text == "M")
+                if (btn.Text == "")
                 {
-                    // The "M" key removes the last character and empties the box when one or none
+                    // The backspace key (empty text) removes the last character and empties the box when one or none
                     // is left. Text holds only digits, so a digit is removed, not a mask literal.
                     if (focusedTextbox.Text.Length > 1) focusedTextbox.Text = focusedTextbox.Text.Substring(0, focusedTextbox.Text.Length - 1);
                     else focusedTextbox.Text = string.Empty;

@@ -30,6 +30,7 @@ namespace SolvoRix
         {
             this.lblEvent = new System.Windows.Forms.Label();
             this.lblFolder = new System.Windows.Forms.Label();
+            this.btnTakePhotos = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lblEvent
@@ -50,6 +51,17 @@ namespace SolvoRix
             this.lblFolder.Size = new System.Drawing.Size(0, 29);
             this.lblFolder.TabIndex = 1;
             // 
+            // btnTakePhotos
+            // 
+            this.btnTakePhotos.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Bold);
+            this.btnTakePhotos.Location = new System.Drawing.Point(30, 140);
+            this.btnTakePhotos.Name = "btnTakePhotos";
+            this.btnTakePhotos.Size = new System.Drawing.Size(300, 80);
+            this.btnTakePhotos.TabIndex = 2;
+            this.btnTakePhotos.Text = "Take Photos";
+            this.btnTakePhotos.UseVisualStyleBackColor = true;
+            this.btnTakePhotos.Click += new System.EventHandler(this.btnTakePhotos_Click);
+            // 
             // fm_Main
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -57,6 +69,7 @@ namespace SolvoRix
             this.ClientSize = new System.Drawing.Size(1024, 700);
             this.Controls.Add(this.lblEvent);
             this.Controls.Add(this.lblFolder);
+            this.Controls.Add(this.btnTakePhotos);
             this.Name = "fm_Main";
             this.Text = "Now Candid";
             this.Load += new System.EventHandler(this.fm_Main_Load);
@@ -69,5 +82,6 @@ namespace SolvoRix
 
         private System.Windows.Forms.Label lblEvent;
         private System.Windows.Forms.Label lblFolder;
+        private System.Windows.Forms.Button btnTakePhotos;
     }
 }

@@ -58,5 +58,22 @@ namespace SolvoRix
             lblEvent.Text = "Event: " + liorderno;
             lblFolder.Text = "Camera folder: " + liimagefolder;
         }
+
+        /// <summary>
+        /// Opens the ID dialog that the login's ID option chose.
+        /// </summary>
+        private void btnTakePhotos_Click(object sender, EventArgs e)
+        {
+            Form idform = null;
+            if (liidbycell)
+            {
+                idform = new fm_AddCellPhones(this);
+            }
+
+            if (idform != null)
+            {
+                idform.ShowDialog(this);
+            }
+        }
     }
 }
