@@ -74,10 +74,10 @@ namespace SolvoRix
             PMKeyboard.Size = tkbSize;
             Int16 scalingFactor = Convert.ToInt16(KeyboardHeight * 0.10);
             PMKeyboard.KeyboardControl.Keyboard = CreateDefaultKeyboard();
-            PMKeyboard.Renderer = new ThreeDRenderer(scalingFactor);
+            PMKeyboard.Renderer = new ThreeDRendererF2(scalingFactor);
             PMNumKeyboard.Size = tkbSize;
             PMNumKeyboard.KeyboardControl.Keyboard = CreateNumOnlyKeyboard();
-            PMNumKeyboard.Renderer = new ThreeDRendererNum(scalingFactor + 8);
+            PMNumKeyboard.Renderer = new ThreeDRendererNumF2(scalingFactor + 8);
 
             // In email-only mode the row-1 phone and its label are hidden. The phones in rows 2-4
             // stay hidden as well, because the Add button reveals only emails in that mode.

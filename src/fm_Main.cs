@@ -69,6 +69,14 @@ namespace SolvoRix
             {
                 idform = new fm_AddCellPhones(this);
             }
+            else if (liidbyemail || liidbycellemail)
+            {
+                idform = new fm_AddCellEmails(this, liidbyemail);
+            }
+            else if (liidbycellface || liidbyemailface || liidbycellemailface)
+            {
+                idform = new fm_AddCellEmailsFlow2(this);
+            }
 
             if (idform != null)
             {

@@ -222,6 +222,7 @@ sealed class TdsSession
         }
         catch (Exception ex) when (ex is PostgresException || ex is NpgsqlException || ex is ArgumentException || ex is InvalidCastException || ex is FormatException)
         {
+            Console.Error.WriteLine(name + ": " + ex.Message);
             var err = new TokenWriter();
             err.Int(50000); err.Byte(1); err.Byte(16);
             err.USVarChar(ex.Message); err.BVarChar("TDS stand-in"); err.BVarChar(name); err.Int(1);
