@@ -12,10 +12,6 @@ if ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1 && ! pgrep -x Xvfb >/dev/null;
   Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
   sleep 1
 fi
-# a window manager, so that forms can be maximized and activated
-if command -v openbox >/dev/null && ! pgrep -x openbox >/dev/null; then
-  openbox >/dev/null 2>&1 &
-fi
 
 dotnet build SolvoRix.sln -v q -nologo
 

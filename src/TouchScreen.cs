@@ -18,7 +18,7 @@ namespace SolvoRix
             InitializeComponent();
             foreach (string key in new[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "", "0", "" })
             {
-                Button button = new Button();
+                Button button = new KeypadButton();
                 button.Dock = DockStyle.Fill;
                 button.Margin = new Padding(3);
                 button.BackColor = Color.WhiteSmoke;
@@ -46,6 +46,22 @@ namespace SolvoRix
                 OnUserControlButtonClicked(sender, e);
             }
             MyGlobal.bTouch = false;
+            // Mono's MaskedTextBox raises TextChanged while its Text still reads as the display
+            // text; once more now, so that the box's handlers see the digits it holds
+            MaskedTextBox box = FindForm() == null ? null : FindForm().ActiveControl as MaskedTextBox;
+            if (box != null)
+            {
+                typeof(Control).GetMethod("OnTextChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            }
+        }
+
+        /// <summary>A key that leaves the focus in the box being typed into.</summary>
+        private class KeypadButton : Button
+        {
+            public KeypadButton()
+            {
+                SetStyle(ControlStyles.Selectable, false);
+            }
         }
 
         private void TouchScreen_Resize(object sender, EventArgs e)

@@ -38,12 +38,12 @@ namespace SolvoRix
 
         public fm_AddIDs(fm_AcquireImages ParentForm)
         {
+            _pform = ParentForm;
             InitializeComponent();
             _eventid = ParentForm._eventid;
             _uid = ParentForm._uid;
             _duid = ParentForm._cbxselectedDivisionID;
             _dname = ParentForm._cbxselectedDivisionName;
-            _pform = ParentForm;
         }
 
         private void fm_AddIDs_Load(object sender, EventArgs e)

@@ -14,9 +14,9 @@ namespace SolvoRix
         DataAccess dao = new DataAccess();
         public fm_AddPPCellPhone(fm_AcquireImages Parentform, String _frame, int _x, int _y)
         {
+            p1 = Parentform;
             InitializeComponent();
             touchScreen1.OnUserControlButtonClicked += touchScreen1_OnUserControlButtonClicked;
-            p1 = Parentform;
             frame = _frame;
             x = _x;
             y = _y;

@@ -60,7 +60,8 @@ namespace SolvoRix
         }
 
         /// <summary>
-        /// Opens the ID dialog that the login's ID option chose.
+        /// Opens the ID dialog that the login's ID option chose, then the capture screen; with no ID
+        /// option, the capture screen directly.
         /// </summary>
         private void btnTakePhotos_Click(object sender, EventArgs e)
         {
@@ -80,8 +81,15 @@ namespace SolvoRix
 
             if (idform != null)
             {
+                // the dialog leaves the contacts it saved; Cancel leaves none
+                pmcellemaillist = new List<pmcellemail>();
                 idform.ShowDialog(this);
+                if (pmcellemaillist.Count == 0)
+                {
+                    return;
+                }
             }
+            new fm_AcquireImages(this).ShowDialog(this);
         }
     }
 }

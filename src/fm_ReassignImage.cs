@@ -31,12 +31,12 @@ namespace SolvoRix
 
         public fm_ReassignImage(fm_AcquireImages ParentForm)
         {
+            this._pform = ParentForm;
             InitializeComponent();
             this._eventid = ParentForm._eventid;
             this._uid = ParentForm._uid;
             this._duid = ParentForm._cbxselectedDivisionID;
             this._dname = ParentForm._cbxselectedDivisionName;
-            this._pform = ParentForm;
         }
 
         private void fm_AddIDs_Load(object sender, EventArgs e)

@@ -17,7 +17,9 @@ namespace SolvoRix.Tests
             Button[] buttons = keypad.Controls[0].Controls.OfType<Button>().Where(b => b.Visible).ToArray();
             foreach (char key in keys)
             {
-                buttons.Single(b => b.Text == (key == '<' ? "" : key.ToString())).PerformClick();
+                // a tap: the keys take no focus, so PerformClick would not click them
+                Button button = buttons.Single(b => b.Text == (key == '<' ? "" : key.ToString()));
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { System.EventArgs.Empty });
             }
         }
 

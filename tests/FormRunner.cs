@@ -1,5 +1,6 @@
 using System;
 using System.Configuration;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -37,29 +38,46 @@ namespace SolvoRix.Tests
         public static DialogResult ShowDialog(Form form, params Action[] steps)
         {
             Exception failure = null;
+            bool done = false;
+            Timer pending = null;
             Action<int> schedule = null;
             schedule = i =>
             {
                 Timer timer = new Timer { Interval = 150 };
+                pending = timer;
                 timer.Tick += (s, e) =>
                 {
                     timer.Stop();
                     timer.Dispose();
+                    if (done) return;
+                    if (!form.Visible && i == 0)
+                    {
+                        // the form shows before the first step acts on it
+                        schedule(i);
+                        return;
+                    }
                     if (i < steps.Length && failure == null)
                     {
                         schedule(i + 1);
                         try { steps[i](); }
                         catch (Exception ex) { failure = ex; }
                     }
-                    else if (!form.IsDisposed && form.Visible)
+                    else
                     {
-                        form.Close();
+                        // the dialogs the steps left open first, then the form
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        {
+                            if (open == form || open.Modal) open.Close();
+                        }
                     }
                 };
                 timer.Start();
             };
             schedule(0);
             DialogResult result = form.ShowDialog();
+            // no step of this dialog may act on the next test's
+            done = true;
+            pending.Stop();
             if (failure != null) throw failure;
             return result;
         }

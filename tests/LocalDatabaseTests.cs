@@ -9,13 +9,17 @@ namespace SolvoRix.Tests
     /// <summary>The local database through DataAccess and the classes built on it.</summary>
     public class LocalDatabaseTests
     {
-        readonly DataAccess dao = new DataAccess();
+        readonly DataAccess dao;
 
-        public LocalDatabaseTests() { FormRunner.UseProgramSettings(); }
+        public LocalDatabaseTests()
+        {
+            FormRunner.UseProgramSettings();
+            dao = new DataAccess();
+        }
 
         /// <summary>An event id of its own for each use, so a test finds only its own records.</summary>
         internal static long NewEventId() { return System.Threading.Interlocked.Increment(ref lastEventId); }
-        static long lastEventId = DateTime.UtcNow.Ticks / 10000000 % 100000000 * 100;
+        static long lastEventId = DateTime.UtcNow.Ticks / 10000000 % 10000000 * 100;
 
         [Fact]
         public void SettingsSavedArePickedUpByTheNextInstance()

@@ -8,9 +8,13 @@ namespace SolvoRix.Tests
     /// <summary>Photos and the local changes that wait for a sync, through DataAccess.</summary>
     public class PhotoRecordTests
     {
-        readonly DataAccess dao = new DataAccess();
+        readonly DataAccess dao;
 
-        public PhotoRecordTests() { FormRunner.UseProgramSettings(); }
+        public PhotoRecordTests()
+        {
+            FormRunner.UseProgramSettings();
+            dao = new DataAccess();
+        }
 
         static string[] Frames(DataTable dt) { return dt.Rows.Cast<DataRow>().Select(r => r["Frame"].ToString()).ToArray(); }
 
