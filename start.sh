@@ -25,7 +25,13 @@ nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
 pkill -f 'WebServices.dll' 2>/dev/null || true
 nohup dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/ >/tmp/solvorix-webservices.log 2>&1 &
 
-for port in 14330 8085; do
+# the FlashAir card, a folder served over its HTTP interface (photos go in its DCIM folder)
+export FLASHAIR_CARD="${FLASHAIR_CARD:-/tmp/solvorix-card}"
+mkdir -p "$FLASHAIR_CARD/DCIM"
+pkill -f 'FlashAir.dll' 2>/dev/null || true
+nohup dotnet stubs/FlashAir/bin/Debug/net10.0/FlashAir.dll "$FLASHAIR_CARD" http://127.0.0.1:8086/ >/tmp/solvorix-flashair.log 2>&1 &
+
+for port in 14330 8085 8086; do
   until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.5; done
 done
 

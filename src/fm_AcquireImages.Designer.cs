@@ -42,6 +42,7 @@ namespace SolvoRix
             this.pnlTiles = new System.Windows.Forms.FlowLayoutPanel();
             this.lblStatus = new System.Windows.Forms.Label();
             this.tmrCamera = new System.Windows.Forms.Timer(this.components);
+            this.tmrFlashAir = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pbPhoto)).BeginInit();
             this.SuspendLayout();
             // 
@@ -168,6 +169,11 @@ namespace SolvoRix
             this.tmrCamera.Interval = 1000;
             this.tmrCamera.Tick += new System.EventHandler(this.tmrCamera_Tick);
             // 
+            // tmrFlashAir
+            // 
+            this.tmrFlashAir.Interval = 3000;
+            this.tmrFlashAir.Tick += new System.EventHandler(this.tmrFlashAir_Tick);
+            // 
             // fm_AcquireImages
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -212,5 +218,6 @@ namespace SolvoRix
         private System.Windows.Forms.FlowLayoutPanel pnlTiles;
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Timer tmrCamera;
+        private System.Windows.Forms.Timer tmrFlashAir;
     }
 }

@@ -30,6 +30,10 @@ namespace SolvoRix
         private string _shownFrame = "";
         // the camera folder's photos already seen, so each new one is recorded once
         private HashSet<string> knownFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private bool checkforflashair;
+        private FlashAirCommander flashAir = new FlashAirCommander();
+        // the card's photos already copied into the camera folder
+        private HashSet<string> copiedFromCard = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
         public fm_AcquireImages(fm_Main parent)
         {
@@ -42,6 +46,7 @@ namespace SolvoRix
             pmSettings settings = new pmSettings();
             _orderPath = settings.Hotfolder;
             _destPath = settings.Destination;
+            checkforflashair = settings.CheckforFlashAir;
 
             // the first contact the ID dialog saved is the participant shown
             if (parent.pmcellemaillist.Count > 0)
@@ -77,6 +82,43 @@ namespace SolvoRix
             LoadPoses();
             LoadTiles();
             tmrCamera.Start();
+            if (checkforflashair)
+            {
+                tmrFlashAir.Start();
+            }
+        }
+
+        private void tmrFlashAir_Tick(object sender, EventArgs e)
+        {
+            CopyFromFlashAir();
+        }
+
+        /// <summary>
+        /// Copies the card's new JPGs (under \DCIM) into the camera folder, where they are recorded
+        /// as new photos; a failure shows in the status line and the next poll tries again.
+        /// </summary>
+        public void CopyFromFlashAir()
+        {
+            List<FlashAirDirectoryEntry> photos = new List<FlashAirDirectoryEntry>();
+            if (!flashAir.VerifyFlashAirConnection() || !flashAir.GetDirectories(@"\DCIM", photos))
+            {
+                lblStatus.Text = flashAir.ErrorMessage;
+                return;
+            }
+            foreach (FlashAirDirectoryEntry photo in photos)
+            {
+                string source = photo.DirectoryName + "\\" + photo.FileName;
+                if (copiedFromCard.Contains(source)) continue;
+                if (flashAir.CopyFile(source, Path.Combine(RollFolder, Path.GetFileNameWithoutExtension(photo.FileName) + ".jpg")))
+                {
+                    copiedFromCard.Add(source);
+                    lblStatus.Text = "Copied " + source + " from the FlashAir card";
+                }
+                else
+                {
+                    lblStatus.Text = flashAir.ErrorMessage;
+                }
+            }
         }
 
         private void cbxDivision_SelectedIndexChanged(object sender, EventArgs e)
@@ -227,6 +269,7 @@ namespace SolvoRix
         private void fm_AcquireImages_FormClosing(object sender, FormClosingEventArgs e)
         {
             tmrCamera.Stop();
+            tmrFlashAir.Stop();
         }
     }
 }
