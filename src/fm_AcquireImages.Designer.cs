@@ -42,7 +42,7 @@ namespace SolvoRix
             this.pnlTiles = new System.Windows.Forms.FlowLayoutPanel();
             this.lblStatus = new System.Windows.Forms.Label();
             this.tmrCamera = new System.Windows.Forms.Timer(this.components);
-            this.tmrFlashAir = new System.Windows.Forms.Timer(this.components);
+            this.tmrSources = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.pbPhoto)).BeginInit();
             this.SuspendLayout();
             // 
@@ -169,10 +169,10 @@ namespace SolvoRix
             this.tmrCamera.Interval = 1000;
             this.tmrCamera.Tick += new System.EventHandler(this.tmrCamera_Tick);
             // 
-            // tmrFlashAir
+            // tmrSources
             // 
-            this.tmrFlashAir.Interval = 3000;
-            this.tmrFlashAir.Tick += new System.EventHandler(this.tmrFlashAir_Tick);
+            this.tmrSources.Interval = 3000;
+            this.tmrSources.Tick += new System.EventHandler(this.tmrSources_Tick);
             // 
             // fm_AcquireImages
             // 
@@ -220,6 +220,6 @@ namespace SolvoRix
         private System.Windows.Forms.FlowLayoutPanel pnlTiles;
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.Timer tmrCamera;
-        private System.Windows.Forms.Timer tmrFlashAir;
+        private System.Windows.Forms.Timer tmrSources;
     }
 }

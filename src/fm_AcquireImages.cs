@@ -34,6 +34,9 @@ namespace SolvoRix
         private FlashAirCommander flashAir = new FlashAirCommander();
         // the card's photos already copied into the camera folder
         private HashSet<string> copiedFromCard = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        private PortableCamera camera;
+        // the connected camera's images already copied into the camera folder
+        private HashSet<string> copiedFromCamera = new HashSet<string>();
 
         public fm_AcquireImages(fm_Main parent)
         {
@@ -82,15 +85,52 @@ namespace SolvoRix
             LoadPoses();
             LoadTiles();
             tmrCamera.Start();
-            if (checkforflashair)
-            {
-                tmrFlashAir.Start();
-            }
+            tmrSources.Start();
         }
 
-        private void tmrFlashAir_Tick(object sender, EventArgs e)
+        private void tmrSources_Tick(object sender, EventArgs e)
         {
-            CopyFromFlashAir();
+            if (checkforflashair)
+            {
+                CopyFromFlashAir();
+            }
+            CopyFromConnectedCamera();
+        }
+
+        /// <summary>
+        /// Copies the new images of a connected camera into the camera folder, where they are
+        /// recorded as new photos; a failure shows in the status line and the next poll tries again.
+        /// </summary>
+        public void CopyFromConnectedCamera()
+        {
+            try
+            {
+                if (camera == null)
+                {
+                    camera = new PortableCamera();
+                }
+                bool connected;
+                camera.RefreshDevices(out connected);
+                if (!connected || camera._cameraList.Count == 0)
+                {
+                    return;
+                }
+                if (!camera._cameraIsOpen)
+                {
+                    camera.SelectCamera(0);
+                    lblStatus.Text = "Camera: " + camera._cameraList[0]._cameraName;
+                }
+                foreach (PortableCamera.PortableDeviceObjectInfo image in camera.GetImageObjectInfo("DEVICE", true))
+                {
+                    if (!image._isFile || copiedFromCamera.Contains(image._objectID)) continue;
+                    camera.CopyObject(image._objectID, Path.Combine(RollFolder, Path.GetFileNameWithoutExtension(image._filename) + ".jpg"));
+                    copiedFromCamera.Add(image._objectID);
+                }
+            }
+            catch (Exception ex)
+            {
+                lblStatus.Text = ex.Message;
+            }
         }
 
         /// <summary>
@@ -269,7 +309,7 @@ namespace SolvoRix
         private void fm_AcquireImages_FormClosing(object sender, FormClosingEventArgs e)
         {
             tmrCamera.Stop();
-            tmrFlashAir.Stop();
+            tmrSources.Stop();
         }
     }
 }
