@@ -393,6 +393,16 @@ namespace SolvoRix
 
 
 
+            // Phone boxes get the numeric keyboard and email boxes get the full one.
+            PMNumKeyboard.SetShowTouchKeyboard(tbPhone01, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMKeyboard.SetShowTouchKeyboard(tbEmail01, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMNumKeyboard.SetShowTouchKeyboard(tbPhone02, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMKeyboard.SetShowTouchKeyboard(tbEmail02, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMNumKeyboard.SetShowTouchKeyboard(tbPhone03, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMKeyboard.SetShowTouchKeyboard(tbEmail03, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMNumKeyboard.SetShowTouchKeyboard(tbPhone04, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+            PMKeyboard.SetShowTouchKeyboard(tbEmail04, DevComponents.DotNetBar.Keyboard.TouchKeyboardStyle.Inline);
+
             // Leaves only row 1, tbPhone01 and tbEmail01, visible; tbEmail02 to 04 are hidden here
             // as well.
             hideall();
