@@ -26,6 +26,7 @@ namespace SolvoRix.Tests
         {
             pmSettings settings = new pmSettings();
             string acctno = settings.Acctno;
+            string hotfolder = settings.Hotfolder;
             settings.Hotfolder = @"C:\Hot";
             settings.CheckforFlashAir = true;
             Assert.True(settings.Save());
@@ -35,6 +36,7 @@ namespace SolvoRix.Tests
             Assert.True(read.CheckforFlashAir);
             Assert.Equal(acctno, read.Acctno);
             read.CheckforFlashAir = false;
+            read.Hotfolder = hotfolder;
             read.Save();
         }
 
