@@ -137,7 +137,7 @@ namespace SolvoRix
         /// Copies the card's new JPGs (under \DCIM) into the camera folder, where they are recorded
         /// as new photos; a failure shows in the status line and the next poll tries again.
         /// </summary>
-        public void CopyFromFlashAir()
+        private void CopyFromFlashAir()
         {
             List<FlashAirDirectoryEntry> photos = new List<FlashAirDirectoryEntry>();
             if (!flashAir.VerifyFlashAirConnection() || !flashAir.GetDirectories(@"\DCIM", photos))
@@ -176,7 +176,7 @@ namespace SolvoRix
         /// Records each .jpg that has appeared in the camera folder: once for every contact the ID
         /// dialog saved, else for the participant, else as a party picture; then shows the tiles.
         /// </summary>
-        public void RecordNewPhotos()
+        private void RecordNewPhotos()
         {
             if (!Directory.Exists(RollFolder)) return;
             bool added = false;

@@ -21,9 +21,6 @@ namespace DevComponents.DotNetBar.Keyboard
     {
         public string Caption { get; set; }
         public string Info { get; set; }
-        public string Hint { get; set; }
-        public int Width { get; set; }
-        public int Height { get; set; }
         public KeyStyle Style { get; set; }
         /// <summary>The layout a press changes to: -1 stays, -2 goes back to the layout before.</summary>
         public int ChangeToLayout { get; set; }
@@ -45,7 +42,7 @@ namespace DevComponents.DotNetBar.Keyboard
         public void AddKey(string caption, string info, string hint, int width, int height, KeyStyle style, int layout, int doublePressLayout)
         {
             // a key without info sends its caption
-            Key key = new Key { Caption = caption, Info = info ?? caption, Hint = hint, Width = width, Height = height, Style = style, ChangeToLayout = layout, ChangeToLayoutOnDoublePress = doublePressLayout };
+            Key key = new Key { Caption = caption, Info = info ?? caption, Style = style, ChangeToLayout = layout, ChangeToLayoutOnDoublePress = doublePressLayout };
             Lines[Lines.Count - 1].Add(new KeyValuePair<Key, int>(key, width));
         }
 

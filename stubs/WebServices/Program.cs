@@ -300,7 +300,6 @@ sealed class Store
         DataTable newer = Select("releases", r => (int)r["ProductID"] == int.Parse(p["ProductID"]) && version(r) > sent
             && (!(bool)r["IsAlpha"] || bool.Parse(p["AcceptAlphas"])) && (!(bool)r["IsBeta"] || bool.Parse(p["AcceptBetas"])));
         newer.DefaultView.Sort = "Major DESC, Minor DESC, Build DESC, Revision DESC";
-        DataTable sorted = newer.DefaultView.ToTable("releases");
-        return sorted;
+        return newer.DefaultView.ToTable("releases");
     }
 }
