@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Keyboard;
 
@@ -46,6 +47,9 @@ namespace SolvoRix
                 if (!phone.Visible && !email.Visible)
                 {
                     phone.Text = tbPhone.Text;
+                    // Mono raises TextChanged while the box still reads its display text; raise it
+                    // once more now that Text holds the digits, so the parent checks the number.
+                    typeof(Control).GetMethod("OnTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(phone, new object[] { EventArgs.Empty });
                     email.Text = tbEmail.Text;
                     phone.Visible = true;
                     email.Visible = true;

@@ -52,6 +52,30 @@ namespace SolvoRix.Tests
         }
 
         [Fact]
+        public void AGuestAddedInTheFaceFlowKeepsTakePhotosEnabledAndBothRowsAreSaved()
+        {
+            fm_Main main = new fm_Main { lieventid = LocalDatabaseTests.NewEventId() };
+            fm_AddCellEmailsFlow2 dialog = new fm_AddCellEmailsFlow2(main);
+            fm_AddOneCellEmailFlow2 guest = null;
+            Button takePhotos = FormRunner.Field<Button>(dialog, "btnTakePhotos");
+            FormRunner.ShowDialog(dialog,
+                () => FormRunner.Field<Control>(dialog, "tbPhone01").Focus(),
+                () => Tap(FormRunner.Field<TouchKeyboard>(dialog, "PMNumKeyboard"), "5", "5", "5", "1", "2", "3", "4", "5", "6", "7"),
+                () => FormRunner.Field<Control>(dialog, "tbEmail01").Focus(),
+                () => Tap(FormRunner.Field<TouchKeyboard>(dialog, "PMKeyboard"), "b", "o", "@", "x", ".com"),
+                () => FormRunner.Field<Button>(dialog, "btnAdd").PerformClick(),
+                () => guest = Application.OpenForms.OfType<fm_AddOneCellEmailFlow2>().Single(),
+                () => Tap(FormRunner.Field<TouchKeyboard>(guest, "PMNumKeyboard"), "5", "5", "5", "3", "2", "1", "6", "5", "4", "7"),
+                () => FormRunner.Field<Button>(guest, "btnAdd").PerformClick(),
+                () => Assert.True(takePhotos.Enabled),
+                () => takePhotos.PerformClick());
+
+            Assert.Equal(new[] { "5551234567 bo@x.com", "5553216547 " }, main.pmcellemaillist.Select(c => c.CellEmail));
+            DataTable saved = new DataAccess().GetOrdersNames(main.lieventid, "", true);
+            Assert.Equal(new[] { "5551234567", "5553216547" }, saved.Rows.Cast<DataRow>().Select(r => r["CellPhone"].ToString()).OrderBy(p => p));
+        }
+
+        [Fact]
         public void TakePhotosWithRowOneEmptyAsksForAPhoneOrEmail()
         {
             fm_Main main = new fm_Main { lieventid = LocalDatabaseTests.NewEventId() };
