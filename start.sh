@@ -12,24 +12,38 @@ if ! xdpyinfo -display "$DISPLAY" >/dev/null 2>&1 && ! pgrep -x Xvfb >/dev/null;
   Xvfb "$DISPLAY" -screen 0 1280x1024x24 >/dev/null 2>&1 &
   sleep 1
 fi
+# a window manager on it, so that the program's forms maximize
+if ! xprop -display "$DISPLAY" -root _NET_SUPPORTING_WM_CHECK | grep -q 'window id'; then
+  nohup openbox >/tmp/solvorix-openbox.log 2>&1 &
+  sleep 1
+fi
+
+# starts a stand-in in the background and keeps its process id, ending the one an earlier start kept
+run() {
+  local name=$1 pid
+  shift
+  if [ -f "/tmp/solvorix-$name.pid" ]; then
+    pid=$(cat "/tmp/solvorix-$name.pid")
+    kill "$pid" 2>/dev/null && while kill -0 "$pid" 2>/dev/null; do sleep 0.2; done
+  fi
+  nohup "$@" >"/tmp/solvorix-$name.log" 2>&1 &
+  echo $! >"/tmp/solvorix-$name.pid"
+}
 
 dotnet build SolvoRix.sln -v q -nologo
 
-# the local database: PostgreSQL, created fresh from db/, behind the SQL Server stand-in
+# the local database: PostgreSQL, created from db/ when it does not exist yet, behind the SQL Server stand-in
 bash db/create.sh
-pkill -f 'SqlServer.dll' 2>/dev/null || true
-nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
-  "Host=127.0.0.1;Port=5432;Username=solvorix;Password=solvorix;Database=solvorix" >/tmp/solvorix-sqlserver.log 2>&1 &
+run sqlserver dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
+  "Host=127.0.0.1;Port=5432;Username=solvorix;Password=solvorix;Database=solvorix"
 
 # the company's web services (PMServices, PMUpdateService), seeded from stubs/WebServices/data.json
-pkill -f 'WebServices.dll' 2>/dev/null || true
-nohup dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/ >/tmp/solvorix-webservices.log 2>&1 &
+run webservices dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/
 
 # the FlashAir card, a folder served over its HTTP interface (photos go in its DCIM folder)
 export FLASHAIR_CARD="${FLASHAIR_CARD:-/tmp/solvorix-card}"
 mkdir -p "$FLASHAIR_CARD/DCIM"
-pkill -f 'FlashAir.dll' 2>/dev/null || true
-nohup dotnet stubs/FlashAir/bin/Debug/net10.0/FlashAir.dll "$FLASHAIR_CARD" http://127.0.0.1:8086/ >/tmp/solvorix-flashair.log 2>&1 &
+run flashair dotnet stubs/FlashAir/bin/Debug/net10.0/FlashAir.dll "$FLASHAIR_CARD" http://127.0.0.1:8086/
 
 for port in 14330 8085 8086; do
   until (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; do sleep 0.5; done

@@ -1,4 +1,6 @@
 using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -41,17 +43,26 @@ namespace SolvoRix
 
         private void key_Click(object sender, EventArgs e)
         {
+            // Mono's MaskedTextBox raises TextChanged while its Text still reads as the display
+            // text: the box's TextChanged handlers are held back while the key is written, then
+            // the box raises TextChanged once, so that they see the digits it holds
+            MaskedTextBox box = FindForm() == null ? null : FindForm().ActiveControl as MaskedTextBox;
+            EventHandlerList events = box == null ? null : (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box, null);
+            object textChanged = (typeof(Control).GetField("TextChangedEvent", BindingFlags.NonPublic | BindingFlags.Static) ?? typeof(Control).GetField("EventText", BindingFlags.NonPublic | BindingFlags.Static)).GetValue(null);
+            Delegate handlers = events == null ? null : events[textChanged];
+            if (handlers != null)
+            {
+                events.RemoveHandler(textChanged, handlers);
+            }
             if (OnUserControlButtonClicked != null)
             {
                 OnUserControlButtonClicked(sender, e);
             }
             MyGlobal.bTouch = false;
-            // Mono's MaskedTextBox raises TextChanged while its Text still reads as the display
-            // text; once more now, so that the box's handlers see the digits it holds
-            MaskedTextBox box = FindForm() == null ? null : FindForm().ActiveControl as MaskedTextBox;
             if (box != null)
             {
-                typeof(Control).GetMethod("OnTextChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                events.AddHandler(textChanged, handlers);
+                typeof(Control).GetMethod("OnTextChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
             }
         }
 

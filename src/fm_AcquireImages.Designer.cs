@@ -191,9 +191,7 @@ namespace SolvoRix
             this.Controls.Add(this.pbPhoto);
             this.Controls.Add(this.pnlTiles);
             this.Controls.Add(this.lblStatus);
-            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "fm_AcquireImages";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Take Photos";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;

@@ -10,8 +10,9 @@ using Xunit;
 namespace SolvoRix.Tests
 {
     /// <summary>The capture screen and the dialogs it opens.</summary>
-    public class CaptureScreenTests
+    public class CaptureScreenTests : IDisposable
     {
+        readonly pmSettings saved;
         readonly DataAccess dao;
         readonly fm_Main main;
         readonly string rollFolder;
@@ -19,6 +20,7 @@ namespace SolvoRix.Tests
         public CaptureScreenTests()
         {
             FormRunner.UseProgramSettings();
+            saved = new pmSettings();
             dao = new DataAccess();
             string hot = Path.Combine(Path.GetTempPath(), "solvorix-hot");
             pmSettings settings = new pmSettings();
@@ -29,6 +31,13 @@ namespace SolvoRix.Tests
             main = new fm_Main { lieventid = eventid, liorderno = eventid.ToString(), liimagefolder = "A1" };
             rollFolder = Path.Combine(hot, main.liorderno, "A1");
             Directory.CreateDirectory(rollFolder);
+        }
+
+        public void Dispose()
+        {
+            // the event's folder in the hot folder goes, the settings are as they were
+            Directory.Delete(Path.GetDirectoryName(rollFolder), true);
+            saved.Save();
         }
 
         internal static void Photo(string path)

@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,19 +25,21 @@ namespace SolvoRix.Tests
             }
         }
 
+        static IEnumerable<Action> Taps(Form form, string keys)
+        {
+            return keys.Select(key => (Action)(() => Press(form, key.ToString())));
+        }
+
         [Fact]
         public void CompleteNumbersTypedOnTheKeypadAreSavedForTheEvent()
         {
             MyGlobal.bTouch = true;
             fm_Main main = new fm_Main { lieventid = LocalDatabaseTests.NewEventId() };
             fm_AddCellPhones dialog = new fm_AddCellPhones(main);
-            FormRunner.ShowDialog(dialog,
-                () => Press(dialog, "5551112229<2"),
-                () => FormRunner.Field<Button>(dialog, "btn_ShowNextNumber").PerformClick(),
-                () => Press(dialog, "5553334444"),
-                () => FormRunner.Field<Button>(dialog, "btn_ShowNextNumber").PerformClick(),
-                () => Press(dialog, "555"),
-                () => FormRunner.Field<Button>(dialog, "btnAddParticipant").PerformClick());
+            // a key a step, as a finger taps them: what a key makes the form do lands before the next
+            Action[] next = { () => FormRunner.Field<Button>(dialog, "btn_ShowNextNumber").PerformClick() };
+            FormRunner.ShowDialog(dialog, Taps(dialog, "5551112229<2").Concat(next).Concat(Taps(dialog, "5553334444")).Concat(next).Concat(Taps(dialog, "555"))
+                .Concat(new Action[] { () => FormRunner.Field<Button>(dialog, "btnAddParticipant").PerformClick() }).ToArray());
 
             Assert.Equal(new[] { "5551112222", "5553334444" }, main.pmcellemaillist.Select(c => c.CellEmail));
             DataTable saved = new DataAccess().GetOrdersNames(main.lieventid, "", true);

@@ -7,23 +7,33 @@ using Xunit;
 namespace SolvoRix.Tests
 {
     /// <summary>The FlashAir card (the stand-in serving $FLASHAIR_CARD) through FlashAirCommander and the capture screen.</summary>
-    public class FlashAirTests
+    public class FlashAirTests : IDisposable
     {
+        readonly pmSettings saved;
         readonly string card = Environment.GetEnvironmentVariable("FLASHAIR_CARD") ?? "/tmp/solvorix-card";
         readonly string folder;
 
         public FlashAirTests()
         {
             FormRunner.UseProgramSettings();
+            saved = new pmSettings();
             // a folder of its own on the card for each test, under DCIM
             folder = "1" + (DateTime.UtcNow.Ticks % 100000000) + "CANON";
             Directory.CreateDirectory(Path.Combine(card, "DCIM", folder, "NESTED"));
-            Directory.CreateDirectory(Path.Combine(card, "DCIM", "101__TSB"));
+            Directory.CreateDirectory(Path.Combine(card, "DCIM", folder, "101__TSB"));
             CaptureScreenTests.Photo(Path.Combine(card, "DCIM", folder, "IMG_0001.JPG"));
             CaptureScreenTests.Photo(Path.Combine(card, "DCIM", folder, "NESTED", "IMG_0002.JPG"));
             CaptureScreenTests.Photo(Path.Combine(card, "DCIM", folder, ".HIDDEN.JPG"));
             File.WriteAllText(Path.Combine(card, "DCIM", folder, "NOTES.TXT"), "x");
-            CaptureScreenTests.Photo(Path.Combine(card, "DCIM", "101__TSB", "THUMB.JPG"));
+            CaptureScreenTests.Photo(Path.Combine(card, "DCIM", folder, "101__TSB", "THUMB.JPG"));
+        }
+
+        public void Dispose()
+        {
+            // what the test put on the card and copied goes, the settings are as they were
+            Directory.Delete(Path.Combine(card, "DCIM", folder), true);
+            File.Delete(Path.Combine(Path.GetTempPath(), folder + ".jpg"));
+            saved.Save();
         }
 
         [Fact]
@@ -56,20 +66,14 @@ namespace SolvoRix.Tests
             DataAccess dao = new DataAccess();
             fm_Main main = new fm_Main { lieventid = eventid, liorderno = eventid.ToString(), liimagefolder = "A1" };
             main.pmcellemaillist.Add(new pmcellemail(dao.AddNewCellEmail(eventid, -1, "", "5550000003", ""), "5550000003"));
-            try
-            {
-                // the card is polled every 3 seconds, the camera folder every second
-                FormRunner.ShowDialog(new fm_AcquireImages(main), Enumerable.Repeat<Action>(() => { }, 35).ToArray());
-            }
-            finally
-            {
-                settings.CheckforFlashAir = false;
-                settings.Save();
-            }
+            // the card is polled every 3 seconds, the camera folder every second
+            FormRunner.ShowDialog(new fm_AcquireImages(main), Enumerable.Repeat<Action>(() => { }, 35).ToArray());
             string[] frames = dao.GetUIDOrderRollImages(main.pmcellemaillist[0].UID, main.liorderno, "A1").Rows.Cast<System.Data.DataRow>().Select(r => r["Frame"].ToString()).ToArray();
+            bool copied = File.Exists(Path.Combine(settings.Hotfolder, main.liorderno, "A1", "IMG_0002.jpg"));
+            Directory.Delete(Path.Combine(settings.Hotfolder, main.liorderno), true);
             Assert.Contains("IMG_0001", frames);
             Assert.Contains("IMG_0002", frames);
-            Assert.True(File.Exists(Path.Combine(settings.Hotfolder, main.liorderno, "A1", "IMG_0002.jpg")));
+            Assert.True(copied);
         }
 
         [Fact]
