@@ -37,8 +37,10 @@ bash db/create.sh
 run sqlserver dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 \
   "Host=127.0.0.1;Port=5432;Username=solvorix;Password=solvorix;Database=solvorix"
 
-# the company's web services (PMServices, PMUpdateService), seeded from stubs/WebServices/data.json
-run webservices dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/
+# the company's web services (PMServices, PMUpdateService), seeded from stubs/WebServices/data.json,
+# their data kept across starts in a state file
+run webservices dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll http://127.0.0.1:8085/ \
+  stubs/WebServices/bin/Debug/net10.0/data.json /var/tmp/solvorix-webservices.json
 
 # the FlashAir card, a folder served over its HTTP interface (photos go in its DCIM folder)
 export FLASHAIR_CARD="${FLASHAIR_CARD:-/tmp/solvorix-card}"

@@ -2,9 +2,11 @@
 // program that answers SOAP 1.1 (document/literal, wrapped) for the operations the program calls,
 // and nothing else. It keeps its data in memory, seeded at start from data.json beside it: reads
 // filter that data, writes check the account and password, store what they are given and answer
-// with the new record, which later reads return. GET /data shows the data as it is now.
+// with the new record, which later reads return. GET /data shows the data as it is now. Given a
+// state file, it starts from that file when it exists and writes its data there after each call,
+// so that its data outlives a restart as the program's local database does.
 //
-//   dotnet run -- [prefix, default http://127.0.0.1:8085/] [data file, default data.json]
+//   dotnet run -- [prefix, default http://127.0.0.1:8085/] [data file, default data.json] [state file]
 using System.Data;
 using System.Net;
 using System.Text;
@@ -15,7 +17,8 @@ using System.Xml.Serialization;
 
 string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8085/";
 string dataFile = args.Length > 1 ? args[1] : Path.Combine(AppContext.BaseDirectory, "data.json");
-var store = new Store(dataFile);
+string stateFile = args.Length > 2 ? args[2] : null;
+var store = new Store(stateFile != null && File.Exists(stateFile) ? stateFile : dataFile);
 var listener = new HttpListener();
 listener.Prefixes.Add(prefix);
 listener.Start();
@@ -35,7 +38,11 @@ while (true)
         {
             string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
             context.Response.ContentType = "text/xml; charset=utf-8";
-            lock (store) answer = Soap.Answer(store, body, context.Response);
+            lock (store)
+            {
+                answer = Soap.Answer(store, body, context.Response);
+                if (stateFile != null) File.WriteAllText(stateFile, store.Dump(true));
+            }
         }
         context.Response.OutputStream.Write(answer);
     }
@@ -157,12 +164,17 @@ sealed class Store
                 }
             tables[name] = table;
         }
+        if (json.RootElement.TryGetProperty("nextId", out JsonElement next)) nextId = next.GetInt64();
     }
 
-    public string Dump() =>
-        JsonSerializer.Serialize(tables.Where(t => t.Key != "accounts").ToDictionary(t => t.Key,
-            t => t.Value.Rows.Cast<DataRow>().Select(r => t.Value.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] == DBNull.Value ? null : r[c]))),
-            new JsonSerializerOptions { WriteIndented = true });
+    /// <summary>The data in the data file's form; all adds the accounts and the next id, as a state file keeps them.</summary>
+    public string Dump(bool all = false)
+    {
+        var data = tables.Where(t => all || t.Key != "accounts").ToDictionary(t => t.Key,
+            t => (object)t.Value.Rows.Cast<DataRow>().Select(r => t.Value.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => r[c] == DBNull.Value ? null : r[c])));
+        if (all) data["nextId"] = nextId;
+        return JsonSerializer.Serialize(data, new JsonSerializerOptions { WriteIndented = true });
+    }
 
     IEnumerable<DataRow> Rows(string table) => tables[table].Rows.Cast<DataRow>();
 
