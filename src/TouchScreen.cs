@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using System.Reflection;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SolvoRix
