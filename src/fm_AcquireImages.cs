@@ -78,7 +78,7 @@ namespace SolvoRix
             cbxDivision.DataSource = divisions;
 
             Directory.CreateDirectory(RollFolder);
-            foreach (string file in Directory.GetFiles(RollFolder, "*.jpg"))
+            foreach (string file in Directory.GetFiles(RollFolder).Where(IsJpeg))
             {
                 knownFiles.Add(Path.GetFileName(file));
             }
@@ -173,18 +173,21 @@ namespace SolvoRix
         }
 
         /// <summary>
-        /// Records each .jpg that has appeared in the camera folder: once for every contact the ID
-        /// dialog saved, else for the participant, else as a party picture; then shows the tiles.
+        /// Records each .jpg (in any case) that has appeared in the camera folder: once for every contact
+        /// the ID dialog saved, else for the participant, else as a party picture; then shows the tiles.
+        /// A camera's &lt;frame&gt;.JPG is first named &lt;frame&gt;.jpg, as the card and camera copies name theirs.
         /// </summary>
         private void RecordNewPhotos()
         {
             if (!Directory.Exists(RollFolder)) return;
             bool added = false;
-            foreach (string file in Directory.GetFiles(RollFolder, "*.jpg").OrderBy(f => f))
+            foreach (string file in Directory.GetFiles(RollFolder).Where(IsJpeg).OrderBy(f => f))
             {
                 string name = Path.GetFileName(file);
                 if (!knownFiles.Add(name)) continue;
                 string frame = Path.GetFileNameWithoutExtension(name);
+                string jpg = Path.Combine(RollFolder, frame + ".jpg");
+                if (!File.Exists(jpg)) File.Move(file, jpg);
 
                 // "D12" is division 12; a group's "PMN..." entry gives its name as the team
                 int divisionid = _cbxselectedDivisionID.StartsWith("D") ? Convert.ToInt32(_cbxselectedDivisionID.Substring(1)) : 0;
@@ -202,6 +205,11 @@ namespace SolvoRix
                 added = true;
             }
             if (added) LoadTiles();
+        }
+
+        private static bool IsJpeg(string file)
+        {
+            return Path.GetExtension(file).Equals(".jpg", StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>The tiles of the participant's photos on this roll (of the current pose), or the last party pictures.</summary>

@@ -65,15 +65,18 @@ namespace SolvoRix.Tests
             main.pmcellemaillist = new List<pmcellemail> {
                 new pmcellemail(dao.AddNewCellEmail(main.lieventid, -1, "", "5550000001", ""), "5550000001"),
                 new pmcellemail(dao.AddNewCellEmail(main.lieventid, -1, "", "5550000002", ""), "5550000002") };
+            // a photo already there when the screen opens is not recorded
+            Photo(Path.Combine(rollFolder, "IMG_0006.JPG"));
             fm_AcquireImages screen = new fm_AcquireImages(main);
-            // the photo arrives once the screen is up, and the screen looks every second
-            List<Action> steps = new List<Action>(Wait(4)) { () => Photo(Path.Combine(rollFolder, "IMG_0007.jpg")) };
+            // the photo arrives once the screen is up, named as a camera names it, and the screen looks every second
+            List<Action> steps = new List<Action>(Wait(4)) { () => Photo(Path.Combine(rollFolder, "IMG_0007.JPG")) };
             steps.AddRange(Wait(12));
             FormRunner.ShowDialog(screen, steps.ToArray());
 
             foreach (pmcellemail contact in main.pmcellemaillist)
                 Assert.Equal(new[] { "IMG_0007" }, Frames(dao.GetUIDOrderRollImages(contact.UID, main.liorderno, "A1")));
             Assert.Equal(new[] { "IMG_0007" }, Tiles(screen).Select(t => t.framename));
+            Assert.Equal(Path.Combine(rollFolder, "IMG_0007.jpg"), Tiles(screen).Single().currentLocation);
         }
 
         [Fact]
