@@ -70,12 +70,11 @@ namespace SolvoRix
         public void LoadPoseImage(string imageFilename)
         {
             // Any failure, such as a missing or unreadable file, is swallowed and leaves the
-            // panel's background as it was.
+            // panel's background as it was; a picture already loaded is released.
+            Image EXIFImg = null;
             try
             {
                 RotateFlipType rotatetype = RotateFlipType.RotateNoneFlipNone;
-
-                Image EXIFImg;
 
                 // A poseID of 0 shows the built-in NoPose picture instead of reading from disk.
                 if (poseID == 0)
@@ -126,7 +125,10 @@ namespace SolvoRix
                     pnlImg.BackgroundImage.RotateFlip(rotatetype);
                 }
             }
-            catch { }
+            catch
+            {
+                if (EXIFImg != null) EXIFImg.Dispose();
+            }
 
         }
 

@@ -18,6 +18,7 @@ namespace SolvoRix
         /// </summary>
         public ThreeDRendererF2(int fsize)
         {
+            _Font.Dispose();
             _Font = new Font("Arial", fsize, FontStyle.Regular);
             // Clones the format so that centring it does not change the shared GenericDefault
             // instance.
@@ -74,7 +75,7 @@ namespace SolvoRix
                         // and 60 wide at X=0 gives a 30 px side at left edge 15. Half values round
                         // to even, so 31.5 becomes 32.
                         imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                        args.Graphics.DrawImage(Properties.Resources.up_arrow_iconr, imgrct);
+                        using (Image icon = Properties.Resources.up_arrow_iconr) args.Graphics.DrawImage(icon, imgrct);
                     }
                     else
                     {
@@ -89,11 +90,11 @@ namespace SolvoRix
                     {
                         case "BACKSPACE":
                             imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                            args.Graphics.DrawImage(Properties.Resources.backspace, imgbc);
+                            using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgbc);
                             break;
                         case "SHIFT":
                             imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                            args.Graphics.DrawImage(Properties.Resources.up_arrow_icon, imgbc);
+                            using (Image icon = Properties.Resources.up_arrow_icon) args.Graphics.DrawImage(icon, imgbc);
                             break;
                         default:
                             args.Graphics.DrawString(args.Key.Caption, _Font, this.ColorTable.TextBrush, r, _Format);
@@ -109,11 +110,11 @@ namespace SolvoRix
                 {
                     case "BACKSPACE":
                         imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                        args.Graphics.DrawImage(Properties.Resources.backspace, imgrct);
+                        using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                         break;
                     case "SHIFT":
                         imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                        args.Graphics.DrawImage(Properties.Resources.up_arrow_icon, imgrct);
+                        using (Image icon = Properties.Resources.up_arrow_icon) args.Graphics.DrawImage(icon, imgrct);
                         break;
                     default:
                         args.Graphics.DrawString(args.Key.Caption, _Font, this.ColorTable.TextBrush, r, _Format);
@@ -180,6 +181,8 @@ namespace SolvoRix
 
             // Right dark
             g.FillRectangle(cbpos, new Rectangle(bounds.Right - thickness, bounds.Top, thickness, bounds.Height));
+            atpos.Dispose();
+            cbpos.Dispose();
         }
     }
 }

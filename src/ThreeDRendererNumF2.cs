@@ -19,6 +19,7 @@ namespace SolvoRix
         /// </summary>
         public ThreeDRendererNumF2(int fsize)
         {
+            _Font.Dispose();
             _Font = new Font("Arial", fsize, FontStyle.Bold);
             // Clones the shared generic format so that the centring set below does not change
             // StringFormat.GenericDefault for other code.
@@ -84,7 +85,7 @@ namespace SolvoRix
                         // left edge of 30-15=15. Convert.ToInt32 rounds halves to even, so a 42 px
                         // key gives 31.5, which becomes 32.
                         imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                        args.Graphics.DrawImage(Properties.Resources.backspace, imgrct);
+                        using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                     }
                 }
             }
@@ -97,7 +98,7 @@ namespace SolvoRix
                 else
                 {
                     imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
-                    args.Graphics.DrawImage(Properties.Resources.backspace, imgrct);
+                    using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                 }                
             }
         }

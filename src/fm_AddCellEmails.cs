@@ -143,6 +143,7 @@ namespace SolvoRix
             {
                 lblMessage.Text = "At least one phone number or email is required";
                 lblMessage.Visible = true;
+                return;
             }
             else
             {

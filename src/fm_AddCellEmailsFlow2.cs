@@ -128,7 +128,7 @@ namespace SolvoRix
             // btnTakePhotos
             // 
             this.btnTakePhotos.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.btnTakePhotos.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnTakePhotos.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnTakePhotos.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnTakePhotos.Location = new System.Drawing.Point(381, 28);
             this.btnTakePhotos.MaximumSize = new System.Drawing.Size(0, 75);
@@ -478,6 +478,7 @@ namespace SolvoRix
             {
                 lblMessage.Text = "At least one phone number or email is required";
                 lblMessage.Visible = true;
+                return;
             }
             else
             {

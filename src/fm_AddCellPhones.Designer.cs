@@ -122,7 +122,7 @@ namespace SolvoRix
             // btnAddParticipant
             // 
             this.btnAddParticipant.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.btnAddParticipant.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnAddParticipant.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnAddParticipant.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnAddParticipant.Location = new System.Drawing.Point(381, 28);
             this.btnAddParticipant.MaximumSize = new System.Drawing.Size(0, 75);

@@ -61,7 +61,7 @@ namespace SolvoRix
             // division it is loaded directly.
             if (_dname != "")
             {
-                cbxDivision.SelectedValue = _dname;
+                cbxDivision.SelectedValue = _duid;
             }
             else 
             {
@@ -227,8 +227,8 @@ namespace SolvoRix
                         scantext = "";
 
                     }
-
-                    scanterminating = true;
+                    else
+                        scanterminating = true;
                 }
                 else
                 {

@@ -147,7 +147,8 @@ namespace SolvoRix
                         scantext = "";
                     }
                     // A first '$' only arms termination and is not added to scantext.
-                    scanterminating = true;
+                    else
+                        scanterminating = true;
                     return;
                 }
                 scantext += e.KeyChar.ToString();

@@ -174,6 +174,13 @@ namespace SolvoRix.Tests
             Assert.Equal(new[] { "ADAMS, AMY", "BAKER, BEN", "BAKER, BETH" }, all);
             Assert.Equal(new[] { "ADAMS, AMY", "BAKER, BETH" }, seniors);
             Assert.Equal(new[] { "BAKER, BETH" }, bakers);
+
+            // a division picked on the capture screen is picked here too
+            screen._cbxselectedDivisionID = "D7";
+            screen._cbxselectedDivisionName = "Seniors";
+            ids = new fm_AddIDs(screen);
+            FormRunner.ShowDialog(ids, () => seniors = listed());
+            Assert.Equal(new[] { "ADAMS, AMY", "BAKER, BETH" }, seniors);
         }
     }
 }

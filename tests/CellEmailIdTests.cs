@@ -76,12 +76,16 @@ namespace SolvoRix.Tests
         }
 
         [Fact]
-        public void TakePhotosWithRowOneEmptyAsksForAPhoneOrEmail()
+        public void TakePhotosWithRowOneEmptyStaysOpenAndAsksForAPhoneOrEmail()
         {
             fm_Main main = new fm_Main { lieventid = LocalDatabaseTests.NewEventId() };
-            fm_AddCellEmails dialog = new fm_AddCellEmails(main, true);
-            FormRunner.ShowDialog(dialog, () => FormRunner.Field<Button>(dialog, "btnTakePhotos").PerformClick());
-            Assert.Equal("At least one phone number or email is required", FormRunner.Field<Label>(dialog, "lblMessage").Text);
+            foreach (Form dialog in new Form[] { new fm_AddCellEmails(main, true), new fm_AddCellEmailsFlow2(main) })
+            {
+                bool stayedOpen = false;
+                FormRunner.ShowDialog(dialog, () => FormRunner.Field<Button>(dialog, "btnTakePhotos").PerformClick(), () => stayedOpen = dialog.Visible);
+                Assert.True(stayedOpen);
+                Assert.Equal("At least one phone number or email is required", FormRunner.Field<Label>(dialog, "lblMessage").Text);
+            }
             Assert.Empty(new DataAccess().GetOrdersNames(main.lieventid, "", true).Rows.Cast<DataRow>());
         }
     }

@@ -48,11 +48,13 @@ namespace SolvoRix.Tests
         }
 
         [Fact]
-        public void TakePhotosWithTheFirstBoxEmptySavesNothing()
+        public void TakePhotosWithTheFirstBoxEmptyStaysOpenAndSavesNothing()
         {
             fm_Main main = new fm_Main { lieventid = LocalDatabaseTests.NewEventId() };
             fm_AddCellPhones dialog = new fm_AddCellPhones(main);
-            FormRunner.ShowDialog(dialog, () => FormRunner.Field<Button>(dialog, "btnAddParticipant").PerformClick());
+            bool stayedOpen = false;
+            FormRunner.ShowDialog(dialog, () => FormRunner.Field<Button>(dialog, "btnAddParticipant").PerformClick(), () => stayedOpen = dialog.Visible);
+            Assert.True(stayedOpen);
             Assert.Equal("At least one phone number is required", FormRunner.Field<Label>(dialog, "lblMessage").Text);
             Assert.Empty(main.pmcellemaillist);
             Assert.Empty(new DataAccess().GetOrdersNames(main.lieventid, "", true).Rows.Cast<DataRow>());
