@@ -84,7 +84,7 @@ namespace SolvoRix
 
                         string fDirName = fEntry.DirectoryName;
                         string fFileName = fEntry.FileName;
-                        int fSize = fEntry.Size;
+                        long fSize = fEntry.Size;
                         int fFilrDirDate = fEntry.FileDirDate;
                         int fFileDirTime = fEntry.FileDirTime;
                         DateTime fFileDateTime = fEntry.FileDateTime;
@@ -162,6 +162,7 @@ namespace SolvoRix
                     Directory.CreateDirectory(Path.GetDirectoryName(destinationFileName));
                 }
 
+                using (theStream)
                 using (FileStream fs = File.Create(destinationFileName))
                 {
                     theStream.CopyTo(fs);

@@ -14,7 +14,7 @@ namespace SolvoRix
             string[] fields = dirEntry.Split(new char[] {','});
             _DirectoryName = fields[0];
             _FileName = fields[1];
-            _Size = Int32.Parse(fields[2]);
+            _Size = Int64.Parse(fields[2]);
             _Attributes = Int32.Parse(fields[3]);
             _FileDirDate = Int32.Parse(fields[4]);
             _FileDirTime = Int32.Parse(fields[5]);
@@ -26,8 +26,8 @@ namespace SolvoRix
         string _FileName;
         public string FileName { get { return _FileName; } set { _FileName = value; } }
 
-        int _Size;
-        public int Size { get { return _Size; } set { _Size = value; } }
+        long _Size;
+        public long Size { get { return _Size; } set { _Size = value; } }
 
         /// <summary>
         /// Packed FAT date: bits 9-15 are years since 1980, 5-8 the month, 0-4 the day. Time: bits

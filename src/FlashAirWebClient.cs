@@ -12,7 +12,8 @@ namespace SolvoRix
     /// </summary>
     public class FlashAirWebClient : WebClient
     {
-        int timeout;
+        // WebRequest's own default, until a method of this class sets its own
+        int timeout = 100000;
 
         public int Timeout
         {

@@ -378,6 +378,8 @@ namespace SolvoRix
                 }
                 else  //  Valid camera....
                 {
+                    // a camera already open is closed before the new one is opened
+                    Close();
                     _portableDeviceCamera = new PortableDevice();
 
                     // Get the selected camera info at the index passed in
@@ -627,11 +629,11 @@ namespace SolvoRix
                         portableDeviceObjectInfo._isFile = false;
                     }
 
-                    // Both folders and functional objects are walked, because storage roots on the
-                    // device are functional objects that contain the folders. Each level down adds
-                    // 1 to _subdirLevel.
-                    if (objectContentType.Equals(folderContentType, StringComparison.CurrentCultureIgnoreCase) ||
-                        objectContentType.Equals(functionalObjectContentType, StringComparison.CurrentCultureIgnoreCase))
+                    // With lookInSubdirectories, both folders and functional objects are walked,
+                    // because storage roots on the device are functional objects that contain the
+                    // folders. Each level down adds 1 to _subdirLevel.
+                    if (lookInSubdirectories && (objectContentType.Equals(folderContentType, StringComparison.CurrentCultureIgnoreCase) ||
+                        objectContentType.Equals(functionalObjectContentType, StringComparison.CurrentCultureIgnoreCase)))
                     {
                         // RECURSION - Call this routine with sub folder ID as parent
                         GetImageObjectInfoForObjectID(ref content, objectID, lookInSubdirectories,
@@ -689,8 +691,11 @@ namespace SolvoRix
 
                 uint returnBytesRead = 0;
                 // This does the transfer from source to dest stream
-                StreamCopy(ref finalFileStream, ref retrievedFileStream, 
-                    optimalTransferSizeBytes, ref returnBytesRead);
+                if (!StreamCopy(ref finalFileStream, ref retrievedFileStream, 
+                    optimalTransferSizeBytes, ref returnBytesRead))
+                {
+                    throw new Exception("The image transfer stopped part way.");
+                }
 
                 // Commit must run before the stream is released so the written data reaches the
                 // file.
@@ -839,6 +844,7 @@ public bool DeleteObject(string deleteObjectID)
                 // Delete object
                 content.Delete((uint)PortableDeviceApiLib.tagPORTABLE_DEVICE_DELETE_OPTION.
                     PORTABLE_DEVICE_DELETE_WITH_RECURSION, objectIDs, ref delResults);
+                Marshal.FreeCoTaskMem(propVariant.pointerValue);
 
                 // Free resources, only from objectIDs collection and delResults collection
                 objectIDs.Clear();
@@ -865,7 +871,9 @@ public bool DeleteObject(string deleteObjectID)
             IntPtr ptagInnerPV = Marshal.AllocHGlobal(Marshal.SizeOf(propVariant));
             Marshal.StructureToPtr(propVariant, ptagInnerPV, false);
 
-            return (PortableDeviceApiLib.tag_inner_PROPVARIANT)Marshal.PtrToStructure(ptagInnerPV, typeof(PortableDeviceApiLib.tag_inner_PROPVARIANT));
+            PortableDeviceApiLib.tag_inner_PROPVARIANT tagInnerPV = (PortableDeviceApiLib.tag_inner_PROPVARIANT)Marshal.PtrToStructure(ptagInnerPV, typeof(PortableDeviceApiLib.tag_inner_PROPVARIANT));
+            Marshal.FreeHGlobal(ptagInnerPV);
+            return tagInnerPV;
         }
 
 

@@ -39,6 +39,8 @@ namespace SolvoRix.Tests
         [Fact]
         public void TheCardsVisibleJpgsAreListedAndCopied()
         {
+            // a clip of 2 GB beside the photos does not stop the listing
+            using (FileStream clip = File.Create(Path.Combine(card, "DCIM", folder, "CLIP.MOV"))) clip.SetLength(1L << 31);
             FlashAirCommander flashAir = new FlashAirCommander();
             Assert.True(flashAir.VerifyFlashAirConnection());
             List<FlashAirDirectoryEntry> photos = new List<FlashAirDirectoryEntry>();
