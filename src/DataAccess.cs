@@ -1283,8 +1283,6 @@ namespace SolvoRix
         /// </summary>
         public string AddNewCellEmail(long EventID, long Divisionid, string TeamName, string CellPhone, string Email)
         {
-            DataTable dt = new DataTable();
-
             string newUID = "";
 
             try
@@ -1353,8 +1351,6 @@ namespace SolvoRix
         /// </summary>
         public string AddPPCellEmail(long EventID, string OrderNo, string Roll, string Frame, int X, int Y, string FirstName, string LastName, string CellPhone, string Email)
         {
-            DataTable dt = new DataTable();
-
             string newUID = "";
 
             try

@@ -82,20 +82,6 @@ namespace SolvoRix
                     {
                         FlashAirDirectoryEntry fEntry = new FlashAirDirectoryEntry(dirEntry);
 
-                        string fDirName = fEntry.DirectoryName;
-                        string fFileName = fEntry.FileName;
-                        long fSize = fEntry.Size;
-                        int fFilrDirDate = fEntry.FileDirDate;
-                        int fFileDirTime = fEntry.FileDirTime;
-                        DateTime fFileDateTime = fEntry.FileDateTime;
-                        int fAttributes = fEntry.Attributes;
-                        bool fIsArchive = fEntry.Archive;
-                        bool fIsDirectory = fEntry.Directory;
-                        bool fIsVolume = fEntry.Volume;
-                        bool fIsSystem = fEntry.SystemFile;
-                        bool fIsHiddenFile = fEntry.HiddenFile;
-                        bool fIsReadOnly = fEntry.ReadOnly;
-
                         // The 101__TSB folder and everything under it is skipped.
                         if (!fEntry.FileName.Equals(@"101__TSB", StringComparison.CurrentCultureIgnoreCase))
                         {

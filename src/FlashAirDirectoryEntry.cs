@@ -49,8 +49,7 @@ namespace SolvoRix
                     // Only even seconds can be stored; odd seconds are lost on the round trip.
                     int second = ((int)(_FileDirTime & 0x1f)) * 2;
 
-                    DateTime d = new DateTime(year, month, day, hour, minute, second);
-                    return d;
+                    return new DateTime(year, month, day, hour, minute, second);
                 }
                 catch (Exception ex)
                 {

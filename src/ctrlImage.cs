@@ -197,8 +197,7 @@ namespace SolvoRix
             {
                 RotateFlipType rotatetype = RotateFlipType.RotateNoneFlipNone;
 
-                Image EXIFImg;
-                EXIFImg = Image.FromFile(imageFilename);
+                Image EXIFImg = Image.FromFile(imageFilename);
                 
                 // 0x0112 is the EXIF Orientation tag. Photos without it are drawn as stored.
                 int otag = 0x0112;

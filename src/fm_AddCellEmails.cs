@@ -47,8 +47,7 @@ namespace SolvoRix
             PMNumKeyboard.SetShowTouchKeyboard(tbPhone04, TouchKeyboardStyle.Inline);
             PMKeyboard.SetShowTouchKeyboard(tbEmail04, TouchKeyboardStyle.Inline);
 
-            DataTable dtDivision = new DataTable();
-            dtDivision = dao.GetDivisions(p1.lieventid);
+            DataTable dtDivision = dao.GetDivisions(p1.lieventid);
 
             // The placeholder row at index 0 has UID "", which makes "no division" the default and
             // keeps SelectedValue non-null for the Take Photos check. Its column names must match

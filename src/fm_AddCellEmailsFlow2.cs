@@ -375,7 +375,7 @@ namespace SolvoRix
         private void fm_AddCellEmails_Load(object sender, EventArgs e)
         {
             //get values for division combo box
-            System.Data.DataTable dt = new System.Data.DataTable();
+            System.Data.DataTable dt;
 
             // The inserted row must use the columns GetDivisions returns; setting a column the
             // table lacks throws ArgumentException. At index 0 it is the default selection, which

@@ -22,9 +22,7 @@ namespace SolvoRix
 
         private void fm_AddCellPhones_Load(object sender, EventArgs e)
         {
-            DataTable data_table = new DataTable();
-
-            data_table = dao.GetDivisions(p1.lieventid);
+            DataTable data_table = dao.GetDivisions(p1.lieventid);
             // A blank first row with UID "" is the "no division" choice, which the empty-string
             // check in the Add Participant handler relies on.
             DataRow row = data_table.NewRow();

@@ -409,7 +409,7 @@ namespace SolvoRix
         private void setfilters()
         {
             dgvAddIDs.SuspendLayout();
-            DataTable dt = new DataTable();
+            DataTable dt;
 
             // "-1" is the "All Divisions" row, so it loads every division. A named division is
             // passed by its display text, not its UID.

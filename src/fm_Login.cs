@@ -251,8 +251,7 @@ namespace SolvoRix
 
             if (!validerror)
             {
-                DataTable dt = new DataTable();
-                dt = dao.GetEvent(tbEventNumber.Text, tbPassword.Text);
+                DataTable dt = dao.GetEvent(tbEventNumber.Text, tbPassword.Text);
 
                 // StillPM runs only when the event is found locally, and it may query the server.
                 // If it returns false, the branch below repeats the online lookup and reports the
@@ -314,8 +313,7 @@ namespace SolvoRix
                     // not found locally so look on the net
                     if (NetworkInterface.GetIsNetworkAvailable())
                     {
-                        DataTable sdt = new DataTable();
-                        sdt = sdao.GetEventOrdernover(tbEventNumber.Text, tbPassword.Text);
+                        DataTable sdt = sdao.GetEventOrdernover(tbEventNumber.Text, tbPassword.Text);
                         if (sdt.Rows.Count > 0)
                         {
                             // check if the event is setup to use SolvoRix
@@ -451,8 +449,7 @@ namespace SolvoRix
             bool stillpm = true;
             if (NetworkInterface.GetIsNetworkAvailable())
             {
-                DataTable sdt = new DataTable();
-                sdt = sdao.GetEventOrdernover(tbEventNumber.Text, tbPassword.Text);
+                DataTable sdt = sdao.GetEventOrdernover(tbEventNumber.Text, tbPassword.Text);
                 if (sdt.Rows.Count > 0)
                 {
                     // check if the event is setup to use SolvoRix

@@ -185,8 +185,7 @@ namespace SolvoRix
 
         private void GetpDivisionsList()
         {
-            DataTable ldt = new DataTable();
-            ldt = dao.GetDivisions(_eventid);
+            DataTable ldt = dao.GetDivisions(_eventid);
             // setfilters treats this row's "--" UID as no division, and GetParticipantData tests
             // its "All Divisions" name, so all three must match.
             DataRow ldr = ldt.NewRow();
@@ -199,7 +198,6 @@ namespace SolvoRix
 
         private void cbxDivision_SelectedIndexChanged(object sender, EventArgs e)
         {
-            DataTable ldt = new DataTable();
             if (cbxDivision.SelectedValue == null)
             {
                 // setfilters calls ToString on SelectedValue, so null must not reach it.

@@ -69,9 +69,7 @@ namespace SolvoRix
         /// </summary>
         public pmEvent(long eventid)
         {
-            DataTable tbl = new DataTable();
-
-            tbl = dao.GetEvent(eventid);
+            DataTable tbl = dao.GetEvent(eventid);
             if (tbl.Rows.Count > 0)
             {
                 this.eventid = Convert.ToInt64(tbl.Rows[0]["EventID"]);
@@ -94,9 +92,7 @@ namespace SolvoRix
         /// </summary>
         public pmEvent(string orderno , string acctno)
         {
-            DataTable tbl = new DataTable();
-
-            tbl = dao.GetEvent(orderno , acctno);
+            DataTable tbl = dao.GetEvent(orderno , acctno);
             if (tbl.Rows.Count > 0)
             {
                 this.eventid = Convert.ToInt64(tbl.Rows[0]["EventID"]);

@@ -52,9 +52,7 @@ namespace SolvoRix
         /// </summary>
         public pmGroup(string uid)
         {
-            DataTable tbl = new DataTable();
-
-            tbl = dao.GetGroup(uid);
+            DataTable tbl = dao.GetGroup(uid);
             if (tbl.Rows.Count > 0)
             {
                 this.UID = tbl.Rows[0]["UID"].ToString();

@@ -61,9 +61,7 @@ namespace SolvoRix
         /// </summary>
         public pmName(string uid)
         {
-            DataTable tbl = new DataTable();
-
-            tbl = dao.GetName(uid);
+            DataTable tbl = dao.GetName(uid);
             if (tbl.Rows.Count > 0)
             {
                 this.UID = tbl.Rows[0]["UID"].ToString();

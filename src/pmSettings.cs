@@ -109,9 +109,7 @@ namespace SolvoRix
         /// </summary>
         public pmSettings()
         {
-            DataTable tbl = new DataTable();
-
-            tbl = dao.GetSettings();
+            DataTable tbl = dao.GetSettings();
             if (tbl.Rows.Count > 0)
             {
                 // Column names differ from property names, e.g. CCSAccountNo, Delayimageprocessing
