@@ -41,13 +41,13 @@ namespace SolvoRix
                 try
                 {
                     int year = (_FileDirDate >> 9) + 1980;
-                    int month = ((int)_FileDirDate >> 5) & 0xf;
-                    int day = (int)_FileDirDate & 0x1f;
+                    int month = (_FileDirDate >> 5) & 0xf;
+                    int day = _FileDirDate & 0x1f;
 
                     int hour = FileDirTime >> 11;
-                    int minute = (int)(_FileDirTime >> 5) & 0x3f;
+                    int minute = (_FileDirTime >> 5) & 0x3f;
                     // Only even seconds can be stored; odd seconds are lost on the round trip.
-                    int second = ((int)(_FileDirTime & 0x1f)) * 2;
+                    int second = (_FileDirTime & 0x1f) * 2;
 
                     return new DateTime(year, month, day, hour, minute, second);
                 }

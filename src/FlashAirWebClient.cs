@@ -49,7 +49,7 @@ namespace SolvoRix
                 try
                 {
                     timeout = 500;
-                    ret = (string)base.DownloadString(address);
+                    ret = base.DownloadString(address);
                 }
                 catch (WebException wex)
                 {
@@ -83,7 +83,7 @@ namespace SolvoRix
                 {
                     timeout = 2000;
                     // The caller owns the returned stream.
-                    ret = (Stream)base.OpenRead(address);
+                    ret = base.OpenRead(address);
                 }
                 catch (WebException wex)
                 {

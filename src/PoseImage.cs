@@ -140,21 +140,21 @@ namespace SolvoRix
         {
             switch (orientation)
             {
-                case (int)1:
+                case 1:
                     return RotateFlipType.RotateNoneFlipNone;
-                case (int)2:
+                case 2:
                     return RotateFlipType.RotateNoneFlipX;
-                case (int)3:
+                case 3:
                     return RotateFlipType.Rotate180FlipNone;
-                case (int)4:
+                case 4:
                     return RotateFlipType.Rotate180FlipX;
-                case (int)5:
+                case 5:
                     return RotateFlipType.Rotate90FlipX;
-                case (int)6:
+                case 6:
                     return RotateFlipType.Rotate90FlipNone;
-                case (int)7:
+                case 7:
                     return RotateFlipType.Rotate270FlipX;
-                case (int)8:
+                case 8:
                     return RotateFlipType.Rotate270FlipNone;
                     
                 default:

@@ -74,7 +74,7 @@ namespace SolvoRix
                         // Square icon 0.75 of the key height, centred. For example, a key 40 high
                         // and 60 wide at X=0 gives a 30 px side at left edge 15. Half values round
                         // to even, so 31.5 becomes 32.
-                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                         using (Image icon = Properties.Resources.up_arrow_iconr) args.Graphics.DrawImage(icon, imgrct);
                     }
                     else
@@ -89,11 +89,11 @@ namespace SolvoRix
                     switch (args.Key.Caption.ToUpper())
                     {
                         case "BACKSPACE":
-                            imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                            imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                             using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgbc);
                             break;
                         case "SHIFT":
-                            imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                            imgbc = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                             using (Image icon = Properties.Resources.up_arrow_icon) args.Graphics.DrawImage(icon, imgbc);
                             break;
                         default:
@@ -109,11 +109,11 @@ namespace SolvoRix
                 switch (args.Key.Caption.ToUpper())
                 {
                     case "BACKSPACE":
-                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                         using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                         break;
                     case "SHIFT":
-                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                         using (Image icon = Properties.Resources.up_arrow_icon) args.Graphics.DrawImage(icon, imgrct);
                         break;
                     default:

@@ -84,7 +84,7 @@ namespace SolvoRix
                         // example, a 40 px high key at X=0 and 60 wide gives a 30 px side and a
                         // left edge of 30-15=15. Convert.ToInt32 rounds halves to even, so a 42 px
                         // key gives 31.5, which becomes 32.
-                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                        imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                         using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                     }
                 }
@@ -97,7 +97,7 @@ namespace SolvoRix
                 }
                 else
                 {
-                    imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), r.Y + (r.Height / 2) - (Convert.ToInt32(Convert.ToInt32(r.Height * 0.75) / 2)), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
+                    imgrct = new Rectangle((r.X + (r.Width / 2)) - (Convert.ToInt32(r.Height * 0.75) / 2), r.Y + (r.Height / 2) - (Convert.ToInt32(r.Height * 0.75) / 2), Convert.ToInt32(r.Height * 0.75), Convert.ToInt32(r.Height * 0.75));
                     using (Image icon = Properties.Resources.backspace) args.Graphics.DrawImage(icon, imgrct);
                 }                
             }

@@ -824,7 +824,7 @@ namespace SolvoRix
             btnCancel.Left = btnTakePhotos.Right + 18;
             // The designer caps Take Photos at 75 px high, so the 0.186 ratio only applies below
             // that. E.g. 520 wide gives 97, clamped to 75; Cancel then copies the clamped height.
-            btnTakePhotos.Height = (int)(Convert.ToInt16(btnTakePhotos.Width * .186));
+            btnTakePhotos.Height = Convert.ToInt16(btnTakePhotos.Width * .186);
             btnCancel.Height = btnTakePhotos.Height;
             short i = 1;
             // Example with Width 1920, Height 1080 and the group at (12, 111): the group becomes

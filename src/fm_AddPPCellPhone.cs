@@ -116,10 +116,10 @@ namespace SolvoRix
 
             tbPhone01.Font = new Font(tbPhone01.Font.FontFamily, size);
 
-            buttonDoneX1.Font = new Font(tbPhone01.Font.FontFamily, (float)Convert.ToInt32(size * 0.5));
-            btnDone.Font = new Font(tbPhone01.Font.FontFamily, (float)Convert.ToInt32(size * 0.5));
+            buttonDoneX1.Font = new Font(tbPhone01.Font.FontFamily, Convert.ToInt32(size * 0.5));
+            btnDone.Font = new Font(tbPhone01.Font.FontFamily, Convert.ToInt32(size * 0.5));
 
-            btnCancel.Font = new Font(tbPhone01.Font.FontFamily, (float)Convert.ToInt32(size * 0.5));
+            btnCancel.Font = new Font(tbPhone01.Font.FontFamily, Convert.ToInt32(size * 0.5));
 
             // This uses integer division: 800 / 12 gives 66, so the buttons' Top is 800 - 66 - 55
             // = 679.
@@ -143,7 +143,7 @@ namespace SolvoRix
             lblMessage.Top = buttonDoneX1.Top - 10 - lblMessage.Height;
 
             lblConsent.Width = touchScreen1.Width - 20;
-            lblConsent.Font = new Font(lblConsent.Font.FontFamily, (float)Convert.ToInt32(size / 4));
+            lblConsent.Font = new Font(lblConsent.Font.FontFamily, Convert.ToInt32(size / 4));
 
             lblConsent.Top = btnDone.Top - 10 - lblConsent.Height;
             lblConsent.Top = buttonDoneX1.Top - 10 - lblConsent.Height;
@@ -156,7 +156,7 @@ namespace SolvoRix
             tbPhone01.Width = this.Width - tbPhone01.Left - (this.Width - touchScreen1.Right);
             lblMessage.Left = touchScreen1.Left;
             lblMessage.Width = touchScreen1.Width;
-            lblMessage.Font = new Font(lblMessage.Font.FontFamily, (float)Convert.ToInt32(size / 4));
+            lblMessage.Font = new Font(lblMessage.Font.FontFamily, Convert.ToInt32(size / 4));
 
 
             lblConsent.Left = touchScreen1.Left + 10;

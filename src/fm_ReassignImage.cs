@@ -374,7 +374,7 @@ namespace SolvoRix
                 }
                 try
                 {
-                    ldt = dao.GetOrdersNames((long)_eventid, selorderlist, true);
+                    ldt = dao.GetOrdersNames(_eventid, selorderlist, true);
                     // An unfiltered list of more than 6000 rows is replaced by one message row
                     // with an empty uid.
                     if (ldt.Rows.Count > 6000 && selorderlist == "")
