@@ -167,22 +167,22 @@ namespace SolvoRix
         private static void Draw3DBorder(Graphics g, Rectangle bounds, Brush light, Brush dark)
         {
             int thickness = 1;
-            SolidBrush atpos = new SolidBrush(Color.LightGray);
-            SolidBrush cbpos = new SolidBrush(Color.DimGray);
+            SolidBrush lightBrush = new SolidBrush(Color.LightGray);
+            SolidBrush darkBrush = new SolidBrush(Color.DimGray);
 
             // Top light
-            g.FillRectangle(atpos, new Rectangle(bounds.Left, bounds.Top, bounds.Width, thickness));
+            g.FillRectangle(lightBrush, new Rectangle(bounds.Left, bounds.Top, bounds.Width, thickness));
 
             // Left light
-            g.FillRectangle(atpos, new Rectangle(bounds.Left, bounds.Top, thickness, bounds.Height));
+            g.FillRectangle(lightBrush, new Rectangle(bounds.Left, bounds.Top, thickness, bounds.Height));
 
             // Bottom dark
-            g.FillRectangle(cbpos, new Rectangle(bounds.Left, bounds.Bottom - thickness, bounds.Width, thickness));
+            g.FillRectangle(darkBrush, new Rectangle(bounds.Left, bounds.Bottom - thickness, bounds.Width, thickness));
 
             // Right dark
-            g.FillRectangle(cbpos, new Rectangle(bounds.Right - thickness, bounds.Top, thickness, bounds.Height));
-            atpos.Dispose();
-            cbpos.Dispose();
+            g.FillRectangle(darkBrush, new Rectangle(bounds.Right - thickness, bounds.Top, thickness, bounds.Height));
+            lightBrush.Dispose();
+            darkBrush.Dispose();
         }
     }
 }

@@ -503,30 +503,30 @@ namespace SolvoRix
                     }
                 }
                 // Result ID
-                string iResultID = "";
+                string shUID = "";
 
                 // Depending on which fields are populated, pass along values to dataaccsess layer and populate Global Variables.
                 p1.pmcellemaillist = new List<pmcellemail>();
 
                 if ((tbPhone01.Text != "" || tbEmail01.Text != ""))
                 {
-                    iResultID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname,  tbPhone01.Text, tbEmail01.Text);
-                    p1.pmcellemaillist.Add(new pmcellemail(iResultID, tbPhone01.Text + " " + tbEmail01.Text));
+                    shUID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname,  tbPhone01.Text, tbEmail01.Text);
+                    p1.pmcellemaillist.Add(new pmcellemail(shUID, tbPhone01.Text + " " + tbEmail01.Text));
                 }
                 if ((tbPhone02.Text != "" || tbEmail02.Text != ""))
                 {
-                    iResultID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone02.Text, tbEmail02.Text);
-                    p1.pmcellemaillist.Add(new pmcellemail(iResultID, tbPhone02.Text + " " + tbEmail02.Text));
+                    shUID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone02.Text, tbEmail02.Text);
+                    p1.pmcellemaillist.Add(new pmcellemail(shUID, tbPhone02.Text + " " + tbEmail02.Text));
                 }
                 if ((tbPhone03.Text != "" || tbEmail03.Text != ""))
                 {
-                    iResultID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone03.Text, tbEmail03.Text);
-                    p1.pmcellemaillist.Add(new pmcellemail(iResultID, tbPhone03.Text + " " + tbEmail03.Text));
+                    shUID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone03.Text, tbEmail03.Text);
+                    p1.pmcellemaillist.Add(new pmcellemail(shUID, tbPhone03.Text + " " + tbEmail03.Text));
                 }
                 if ((tbPhone04.Text != "" || tbEmail04.Text != ""))
                 {
-                    iResultID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone04.Text, tbEmail04.Text);
-                    p1.pmcellemaillist.Add(new pmcellemail(iResultID, tbPhone04.Text + " " + tbEmail04.Text));
+                    shUID = dao.AddNewCellEmail(p1.lieventid, i_divisionid, s_teamname, tbPhone04.Text, tbEmail04.Text);
+                    p1.pmcellemaillist.Add(new pmcellemail(shUID, tbPhone04.Text + " " + tbEmail04.Text));
                 }
             }
             // The form is disposed here, so every showing needs a new instance.

@@ -54,8 +54,8 @@ namespace SolvoRix
 
         private void btnAddParticipant_Click(object sender, EventArgs e)
         {
-            string team1name = tbTeamName.Text;
-            int f = -1;
+            string shTeamName = tbTeamName.Text;
+            int DBDivisionID = -1;
 
             // An empty Text here means no digits were typed in the first box.
             if (tbPhone01.Text == "")
@@ -67,20 +67,20 @@ namespace SolvoRix
 
             if (cmbDivision.SelectedValue.ToString() != "")
             {
-                // A UID such as "D12" gives division id 12. Any other UID leaves f at -1. Text
-                // after "D" that is not numeric makes Convert.ToInt32 throw.
+                // A UID such as "D12" gives division id 12. Any other UID leaves DBDivisionID at -1.
+                // Text after "D" that is not numeric makes Convert.ToInt32 throw.
                 if (cmbDivision.SelectedValue.ToString().StartsWith("D"))
                 {
-                    f = Convert.ToInt32(cmbDivision.SelectedValue.ToString().Substring(1));
+                    DBDivisionID = Convert.ToInt32(cmbDivision.SelectedValue.ToString().Substring(1));
                 }
                 else if (cmbDivision.SelectedValue.ToString().StartsWith("PMN"))
                 {
                     // For a "PMN" entry, the combo's display name replaces any typed team name.
-                    team1name = cmbDivision.Text;
+                    shTeamName = cmbDivision.Text;
                 }
             }
 
-            string pCEID = "";
+            string shUID = "";
             // A new list each time, so the parent holds only the numbers saved by this submission.
             p1.pmcellemaillist = new List<pmcellemail>();
 
@@ -107,8 +107,8 @@ namespace SolvoRix
                 // without any message.
                 if (t != null && t.Text != "" && t.Text.Length == 10)
                 {
-                    pCEID = dao.AddNewCellEmail(p1.lieventid, f, team1name, t.Text, "");
-                    p1.pmcellemaillist.Add(new pmcellemail(pCEID, t.Text));
+                    shUID = dao.AddNewCellEmail(p1.lieventid, DBDivisionID, shTeamName, t.Text, "");
+                    p1.pmcellemaillist.Add(new pmcellemail(shUID, t.Text));
                 }
             }
             this.Close();

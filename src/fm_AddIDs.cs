@@ -49,7 +49,7 @@ namespace SolvoRix
         private void fm_AddIDs_Load(object sender, EventArgs e)
         {
 
-            GetpDivisionsList();
+            GetDivisionsList();
 
             // Only the designer columns are shown: UID first and Participant second, which is the
             // order btnAdd_Click reads by index.
@@ -242,7 +242,7 @@ namespace SolvoRix
 
 
   
-        private void GetpDivisionsList()
+        private void GetDivisionsList()
         {
             DataTable dt = dao.GetDivisions(_eventid);
 

@@ -41,7 +41,7 @@ namespace SolvoRix
 
         private void fm_AddIDs_Load(object sender, EventArgs e)
         {
-            GetpDivisionsList();
+            GetDivisionsList();
             ResizeItems();
             dgvAddIDs.AutoGenerateColumns = false;
             dgvAddIDs.DataSource = Participantbs;
@@ -88,8 +88,8 @@ namespace SolvoRix
                     {
                         dstring = stext.Substring(1, 3);
                     }
-                    short dompt;
-                    if (Int16.TryParse(dstring, out dompt))
+                    short nameid;
+                    if (Int16.TryParse(dstring, out nameid))
                     {
                         pmName work = new pmName(stext);
                         if (work.UID == stext)
@@ -183,7 +183,7 @@ namespace SolvoRix
             }
         }
 
-        private void GetpDivisionsList()
+        private void GetDivisionsList()
         {
             DataTable ldt = dao.GetDivisions(_eventid);
             // setfilters treats this row's "--" UID as no division, and GetParticipantData tests
